@@ -29,6 +29,7 @@ public class FPS : MonoBehaviour
         if (instance == null)
         {
             instance = this;
+            trans = transform;
         }
         else
         {
