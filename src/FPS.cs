@@ -59,8 +59,7 @@ public class FPS : MonoBehaviour
         if (timeleft <= 0.0)
         {
             float fps = accum / frames;
-            string format = System.String.Format("{0:F2}", fps);
-            s = format;
+            s = System.String.Format("{0:F2}", fps);
             
             s += " / " + (UnityEngine.Profiler.usedHeapSize / f) + "MB";
             timeleft = updateInterval;
