@@ -8,7 +8,7 @@ public class FPS : MonoBehaviour
     /// Bytes per megabyte (1024 * 1024); integer division truncates, e.g. 5,500,000 bytes shows as
     /// 5MB.
     /// </summary>
-    private const int f = 1048576;
+    private const int megabyte = 1048576;
     private float accum = 0;
     private int frames = 0;
     /// <summary>
@@ -61,7 +61,7 @@ public class FPS : MonoBehaviour
             float fps = accum / frames;
             s = System.String.Format("{0:F2}", fps);
             
-            s += " / " + (UnityEngine.Profiler.usedHeapSize / f) + "MB";
+            s += " / " + (UnityEngine.Profiler.usedHeapSize / megabyte) + "MB";
             timeleft = updateInterval;
             accum = 0.0F;
             frames = 0;
