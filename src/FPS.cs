@@ -18,7 +18,7 @@ public class FPS : MonoBehaviour
     private Transform trans;
     private Canvas lastCanvas;
     private float scaleX = 1, scaleY = 1;
-    private string s = " ";
+    private string label = " ";
     public float updateInterval = 0.5F;
 
     //instance
@@ -59,9 +59,9 @@ public class FPS : MonoBehaviour
         if (timeleft <= 0.0)
         {
             float fps = accum / frames;
-            s = System.String.Format("{0:F2}", fps);
+            label = System.String.Format("{0:F2}", fps);
             
-            s += " / " + (UnityEngine.Profiler.usedHeapSize / megabyte) + "MB";
+            label += " / " + (UnityEngine.Profiler.usedHeapSize / megabyte) + "MB";
             timeleft = updateInterval;
             accum = 0.0F;
             frames = 0;
@@ -71,7 +71,7 @@ public class FPS : MonoBehaviour
     void OnGUI ()
     {
         if (GUI.Button(new Rect(trans.position.x * scaleX, trans.position.y * scaleY
-                                          , 80 * scaleX, 40 * scaleY), s))
+                                          , 80 * scaleX, 40 * scaleY), label))
         {
         }
         else if (GUI.Button(new Rect((trans.position.x + 80) * scaleX, trans.position.y * scaleY
